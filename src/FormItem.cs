@@ -358,21 +358,12 @@ namespace System.Windows.Forms.Calendar
                 float hreDebut = timeStrToFloat(dt_debut.Value.ToString("yyyy-MM-dd HH:mm").Substring(11, 5));
                 float hreFin = timeStrToFloat(dt_fin.Value.ToString("yyyy-MM-dd HH:mm").Substring(11, 5));
 
-                string noteRDVtxt = "";
-                // With the home-grooming box ticked, the marker is put first and any old copy is
-                // removed from the previously loaded note, so the marker is never repeated.
+                // The note is saved without any old copy of the marker (and its line break); with
+                // the home-grooming box ticked, the marker is put first, so it is never repeated.
+                string noteRDVtxt = tx_noteRDV.Text.Replace(DOMICILE_STR + Environment.NewLine, "").Replace(DOMICILE_STR, "");
                 if (this.cb_domicile.Checked)
                 {
-                    noteRDVtxt = DOMICILE_STR + Environment.NewLine + _noteRDV.Replace(DOMICILE_STR, "");
-                }
-                else
-                {
-                    noteRDVtxt = tx_noteRDV.Text.Replace(DOMICILE_STR, "");
-                }
-
-                if (noteRDVtxt.Trim() != "")
-                {
-                    noteRDVtxt = tx_noteRDV.Text;
+                    noteRDVtxt = DOMICILE_STR + Environment.NewLine + noteRDVtxt;
                 }
 
 
@@ -408,7 +399,7 @@ namespace System.Windows.Forms.Calendar
 
                     cmd.Parameters.AddWithValue("@codeConfirmation", 0);
                     cmd.Parameters.AddWithValue("@codeAnnulation", 0);
-                    cmd.Parameters.AddWithValue("@proprioPresent", 0);
+                    cmd.Parameters.AddWithValue("@proprioPresent", this.cb_proprioPresent.Checked);
                     // Amounts and rates are sent as text with a dot separator, so the value does
                     // not depend on the workstation culture.
                     cmd.Parameters.AddWithValue("@prixFinal", this.tx_vraiTarif.Text.Replace(",", "."));
@@ -441,7 +432,6 @@ namespace System.Windows.Forms.Calendar
                     cmd.Parameters.AddWithValue("@idStatut", idStatutInsert);
                     cmd.Parameters.AddWithValue("@modifiePar", "win");
                     cmd.Parameters.AddWithValue("@dateChangementStatut", datetimeNow);
-                    // Only an update stores the owner-present box; an insert always writes 0.
                     cmd.Parameters.AddWithValue("@proprioPresent", this.cb_proprioPresent.Checked);
                     cmd.Parameters.AddWithValue("@prixFinal", this.tx_vraiTarif.Text.Replace(",", "."));
                     cmd.Parameters.AddWithValue("@prixAvTx", this._prixAvTx.ToString().Replace(",", "."));
@@ -459,7 +449,8 @@ namespace System.Windows.Forms.Calendar
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.itemDtDeb = dt_debut.Value;
                 this.itemDtFin = dt_fin.Value;
-                this.itemIdItem = long.Parse(cmd.LastInsertedId.ToString());
+                // An update keeps the booking's id; an insert takes the new one.
+                this.itemIdItem = (itemIdItem == 0) ? long.Parse(cmd.LastInsertedId.ToString()) : itemIdItem;
                 this.itemTypeCase = typeCaseInsert;
                 this.itemIdStatut = idStatutInsert;
 
@@ -641,6 +632,8 @@ namespace System.Windows.Forms.Calendar
                 }
                 this.list_animal.SelectedIndex = selectedIndex;
 
+                // As for the animal, a service that is no longer listed falls back to index 0.
+                selectedIndex = 0;
                 indexCount = _list_idSoins.Count;
                 for (int i = 0; i < indexCount; i++)
                 {
@@ -650,8 +643,6 @@ namespace System.Windows.Forms.Calendar
                     }
                 }
 
-                // selectedIndex is not reset, so a service that is no longer listed keeps the
-                // index left by the animal search.
                 this.list_soins.SelectedIndex = selectedIndex;
 
                 list_animal.Enabled = false;
@@ -666,6 +657,7 @@ namespace System.Windows.Forms.Calendar
                 tx_tel.ReadOnly = true;
 
                 this.tx_vraiTarif.Text = getValidFloatFormat(caseHoraireInfo[8], true);
+                this._prixAvTx = getFloatFromStr(caseHoraireInfo[9]);
                 this.lbl_prixAvTx.Text = "(" + getValidFloatFormat(caseHoraireInfo[9], true) + " av tx)";
                 this._tauxTPS = getFloatFromStr(caseHoraireInfo[11]);
                 this._tauxTVQ = getFloatFromStr(caseHoraireInfo[10]);

@@ -48,7 +48,7 @@ namespace Calendar.Tests
         }
 
         /// <summary>
-        /// The form as FormItem_Load leaves it after the licence check, for groomer 1 at 9:30.
+        /// The form as FormItem_Load leaves it after the licence check, for groomer 1 from 9:30 to 10:30.
         /// </summary>
         protected FormItem OpenForm(long idItem = 0)
         {
@@ -57,6 +57,7 @@ namespace Calendar.Tests
             form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormItem_Load");
             form.SetIdToiletteur(1);
             form.SetDateDebut(debut);
+            form.SetDateFin(debut.AddHours(1));
             form.SetIdItem(idItem);
             form.Show();
             Call(form, "fillToiletteur", "1");
