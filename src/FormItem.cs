@@ -22,8 +22,8 @@ namespace System.Windows.Forms.Calendar
         public float _tempsTotal;
         public float _tarifTotal;
         /// <summary>
-        /// Pre-tax price derived by calculateAvTx from tx_vraiTarif and the two tax rates; it is
-        /// saved as prixAvTx.
+        /// Pre-tax price derived by calculateAvTx from tx_vraiTarif and the two tax rates, or read
+        /// from the stored booking; it is saved as prixAvTx.
         /// </summary>
         private float _prixAvTx;
 
