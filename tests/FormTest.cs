@@ -50,7 +50,7 @@ namespace Calendar.Tests
         /// <summary>
         /// The form as FormItem_Load leaves it after the licence check, for groomer 1 from 9:30 to 10:30.
         /// </summary>
-        protected FormItem OpenForm(long idItem = 0)
+        protected void OpenForm(long idItem = 0)
         {
             form = new FormItem();
             SetField(form, "MySQLConnectionStr", ConnectionStr);
@@ -62,7 +62,6 @@ namespace Calendar.Tests
             form.Show();
             Call(form, "fillToiletteur", "1");
             Call(form, "loadParam");
-            return form;
         }
 
         /// <summary>
