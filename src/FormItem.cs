@@ -444,7 +444,14 @@ namespace System.Windows.Forms.Calendar
                 // Two-minute timeout for the write; on failure the exception leaves the dialog
                 // open and the item* properties unchanged.
                 cmd.CommandTimeout = 120;
-                cmd.ExecuteNonQuery();
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    conn.Close();
+                }
                 
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.itemDtDeb = dt_debut.Value;
@@ -967,7 +974,14 @@ namespace System.Windows.Forms.Calendar
             }
 
             cmd.CommandTimeout = 120;
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             if (!isUpdate)
             {
@@ -1370,7 +1384,7 @@ namespace System.Windows.Forms.Calendar
                 "and (Race.soins LIKE concat('%[',codeSoins,']%')  OR codeSoins LIKE '%*') " +
                 "AND (codeDisplay, toiletteurs) IN (SELECT codeDisplay, MAX(toiletteurs) " +
                 "   FROM Soins INNER JOIN Race ON Race.idEspece = Soins.idEspece  " +
-                "    WHERE Race.idRace = @idRace  AND (toiletteurs = '' OR toiletteurs LIKE CONCAT('%', @codeToiletteur, '%')) " +
+                "    WHERE Race.idRace = @idRace  AND (toiletteurs = '' OR toiletteurs LIKE CONCAT('%[', @codeToiletteur, ']%')) " +
                 "    AND (Race.soins LIKE CONCAT('%[', codeSoins, ']%')  OR codeSoins LIKE '%*') " +
                 "   GROUP BY codeDisplay ) ";
             DataTable dt = new DataTable();
@@ -1588,7 +1602,14 @@ namespace System.Windows.Forms.Calendar
                 " VALUES (@idClient, @nomAnimal, @idRace,'win', NOW(), '', '', '' )";
 
             cmd.CommandTimeout = 120;
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             idClient = cmd.LastInsertedId.ToString();
 

@@ -9,7 +9,8 @@ namespace Calendar.Tests
         const string MoreServices = "INSERT INTO Soins VALUES " +
             "(3, 1, 'Dents', 'DENTS', 'DENTS', 10, 0.25, '0', '0', ''), (4, 1, 'Griffes', 'GRIFFES*', 'GRIFFES', 5, 0, '0', '0', ''), " +
             "(5, 1, 'Tonte complète', 'TONTE', 'TONTE', 20, 0.75, '0', '0', '[MT]'), (6, 1, 'Bain', 'BAIN', 'BAIN', 8, 0, '0', '0', '[XX]'), " +
-            "(7, 2, 'Bain chat', 'BAIN', 'BAINCHAT', 0, 0, '0', '0', ''), (8, 1, 'Forfait', 'FORFAIT*', 'FORFAIT', 70, 1, '1', '1', '')";
+            "(7, 2, 'Bain chat', 'BAIN', 'BAINCHAT', 0, 0, '0', '0', ''), (8, 1, 'Forfait', 'FORFAIT*', 'FORFAIT', 70, 1, '1', '1', ''), " +
+            "(9, 1, 'Griffes', 'GRIFFES*', 'GRIFFES', 9, 0, '0', '0', '[MTL]')";
 
         [Fact]
         public void ChoosingAnAnimalListsItsServicesAndEstimatesTheBooking()
@@ -69,7 +70,7 @@ namespace Calendar.Tests
             Assert.Equal("Caniche", Get<ComboBox>("list_race").Text);
 
             Get<TextBox>("tx_nomAnimal").Text = "Bella";
-            Handle("btn_saveAnimal_Click");
+            Assert.Equal(0L, ConnectionsLeftOpenBy("btn_saveAnimal_Click"));
 
             Assert.Equal("1|1", Scalar("SELECT CONCAT_WS('|', idClient, idRace) FROM Animal WHERE nomAnimal = 'Bella'"));
             Assert.Equal("Bella (Caniche) 45$ / 1h45", Get<ComboBox>("list_animal").Text);

@@ -19,7 +19,7 @@ namespace Calendar.Tests
             LookUp("5145552222", 0);
             Get<ComboBox>("list_soins").SelectedIndex = 1;
             Get<TextBox>("tx_noteRDV").Text = "Sonner deux fois";
-            Handle("btn_save_Click");
+            Assert.Equal(0L, ConnectionsLeftOpenBy("btn_save_Click"));
 
             Assert.Equal("1|1|1|2|2026-12-15|9.5000|11.7500|60.00|52.19|0.09975|0.05000|1|0|Sonner deux fois",
                 Scalar("SELECT CONCAT_WS('|', idClient, idToiletteur, idAnimal, idSoins, dateJour, hreDebut, hreFin, prixFinal, prixAvTx, " +

@@ -18,7 +18,7 @@ namespace Calendar.Tests
         public void ANewClientIsInsertedAndAnEditUpdatesItWhileCancelPutsItBack()
         {
             EnterNewClient("Paul", "Gagnon");
-            Handle("btn_saveClient_Click");
+            Assert.Equal(0L, ConnectionsLeftOpenBy("btn_saveClient_Click"));
 
             string id = Get<TextBox>("tx_idClient").Text;
             Assert.Equal("Paul|Gagnon||5145559999|1", Scalar("SELECT CONCAT_WS('|', prenomClient, nomClient, telMaison, telCell, actif) FROM Client WHERE idClient = " + id));

@@ -138,6 +138,23 @@ namespace Calendar.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the handler and returns how many of the server connections opened from then on
+        /// are still open once the idle pooled ones are closed (the counting query's own aside).
+        /// </summary>
+        protected long ConnectionsLeftOpenBy(string handler)
+        {
+            object last = Scalar("SELECT CONNECTION_ID()");
+            MySqlConnection.ClearAllPools();
+            // An unclosed connection is closed when it is finalized, so no collection is left
+            // pending for the handler to set off.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Handle(handler);
+            MySqlConnection.ClearAllPools();
+            return Convert.ToInt64(Scalar("SELECT COUNT(*) - 1 FROM information_schema.PROCESSLIST WHERE USER = 'salon' AND ID > " + last));
+        }
+
         public void Dispose()
         {
             watchdog.Dispose();
