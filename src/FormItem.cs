@@ -1,5 +1,3 @@
-#region
-
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
@@ -8,8 +6,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Net;
 using System.Windows.Forms;
-
-#endregion
 
 namespace System.Windows.Forms.Calendar
 {

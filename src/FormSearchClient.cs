@@ -1,13 +1,9 @@
-#region
-
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Net;
 using System.Windows.Forms;
-
-#endregion
 
 namespace System.Windows.Forms.Calendar
 {
