@@ -453,7 +453,7 @@ namespace System.Windows.Forms.Calendar
                 this.itemDtDeb = dt_debut.Value;
                 this.itemDtFin = dt_fin.Value;
                 // An update keeps the booking's id; an insert takes the new one.
-                this.itemIdItem = (itemIdItem == 0) ? long.Parse(cmd.LastInsertedId.ToString()) : itemIdItem;
+                this.itemIdItem = (itemIdItem == 0) ? cmd.LastInsertedId : itemIdItem;
                 this.itemTypeCase = typeCaseInsert;
                 this.itemIdStatut = idStatutInsert;
 
@@ -463,15 +463,15 @@ namespace System.Windows.Forms.Calendar
                 // with codes, then the animal note and the appointment note.
                 string hreDebutJourStr = itemDtDeb.ToString("HH:mm");
                 string hreFinJourStr = itemDtFin.ToString("HH:mm");
-                string nomClientJour = this.tx_nom.Text.ToString();
+                string nomClientJour = this.tx_nom.Text;
                 
                 if (this.cb_proprioPresent.Checked) { nomClientJour = nomClientJour + " [Prop.ass]"; }
 
                 // The animal name is the part of the combo text before " (", which matches the
                 // item format built in fillListAnimal.
-                string nomAnimalJour = this.list_animal.Text.ToString().Substring(0, this.list_animal.Text.ToString().IndexOf(" ("));
+                string nomAnimalJour = this.list_animal.Text.Substring(0, this.list_animal.Text.IndexOf(" ("));
 
-                string codeSoinsJour = this._list_codeSoins[this.list_soins.SelectedIndex].ToString();
+                string codeSoinsJour = this._list_codeSoins[this.list_soins.SelectedIndex];
 
                 string especeJour = this._list_especeAnimal[this.list_animal.SelectedIndex].ToString();
                 
@@ -1313,8 +1313,8 @@ namespace System.Windows.Forms.Calendar
 
                 this.cb_proprioPresent.Visible = true;
 
-                string codeTaille = _list_codeTailleAnimal[list_animal.SelectedIndex].ToString();
-                string descTaille = _list_descTailleAnimal[list_animal.SelectedIndex].ToString();
+                string codeTaille = _list_codeTailleAnimal[list_animal.SelectedIndex];
+                string descTaille = _list_descTailleAnimal[list_animal.SelectedIndex];
 
                 pnl_soins.Visible = true;
                 pnl_animal.Visible = false;
