@@ -179,16 +179,12 @@ namespace System.Windows.Forms.Calendar
         /// </summary>
         public float timeStrToFloat(String timeStr)
         {
-            float time = 0;
-
             timeStr = timeStr.Replace("h", ":").Replace("H", ":");
 
             float hre = float.Parse(timeStr.Substring(0, 2));
             float min = float.Parse(timeStr.Substring(3, 2));
 
-            time = hre + (min / 60);
-
-            return time;
+            return hre + (min / 60);
         }
 
         /// <summary>
@@ -253,9 +249,7 @@ namespace System.Windows.Forms.Calendar
         /// </summary>
         public String getValidFloatFormat(String strfloat, bool isMoneyFormat = false)
         {
-            float f = 0;
-
-            f = getFloatFromStr(strfloat);
+            float f = getFloatFromStr(strfloat);
 
             if (!isMoneyFormat)
             {
@@ -946,11 +940,9 @@ namespace System.Windows.Forms.Calendar
         private void saveClient()
         {
             string idClient = tx_idClient.Text;
-            MySqlConnection conn = null;
-            MySqlCommand cmd = null;
-            conn = new MySqlConnection(this.MySQLConnectionStr);
+            MySqlConnection conn = new MySqlConnection(this.MySQLConnectionStr);
             conn.Open();
-            cmd = conn.CreateCommand();
+            MySqlCommand cmd = conn.CreateCommand();
             cmd.Parameters.AddWithValue("@idClient", idClient);
             cmd.Parameters.AddWithValue("@telMaison", tx_telMaison.Text);
             cmd.Parameters.AddWithValue("@telCell", tx_cell.Text);
@@ -1514,7 +1506,7 @@ namespace System.Windows.Forms.Calendar
 
         private void btn_cancel_Click(object sender, EventArgs e)
         {
-            int res = fillClientByTel(tx_tel.Text);
+            fillClientByTel(tx_tel.Text);
         }
 
         private void btn_saveAnimal_Click(object sender, EventArgs e)
@@ -1585,11 +1577,9 @@ namespace System.Windows.Forms.Calendar
         private string saveAnimal()
         {
             string idClient = tx_idClient.Text;
-            MySqlConnection conn = null;
-            MySqlCommand cmd = null;
-            conn = new MySqlConnection(this.MySQLConnectionStr);
+            MySqlConnection conn = new MySqlConnection(this.MySQLConnectionStr);
             conn.Open();
-            cmd = conn.CreateCommand();
+            MySqlCommand cmd = conn.CreateCommand();
             cmd.Parameters.AddWithValue("@idClient", idClient);
             cmd.Parameters.AddWithValue("@nomAnimal", tx_nomAnimal.Text);
             cmd.Parameters.AddWithValue("@idRace", _list_idRace[list_race.SelectedIndex].ToString());
@@ -1607,9 +1597,7 @@ namespace System.Windows.Forms.Calendar
                 conn.Close();
             }
 
-            idClient = cmd.LastInsertedId.ToString();
-
-            return idClient;
+            return cmd.LastInsertedId.ToString();
         }
 
         /// <summary>
