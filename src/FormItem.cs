@@ -382,7 +382,7 @@ namespace System.Windows.Forms.Calendar
                     cmd.Parameters.AddWithValue("@dateCreation", datetimeNow);
                     // Rows written from this form are tagged "win" in creePar / modifiePar.
                     cmd.Parameters.AddWithValue("@creePar", "win");
-                    cmd.Parameters.AddWithValue("@idStatut", 1);
+                    cmd.Parameters.AddWithValue("@idStatut", idStatutInsert);
                     cmd.Parameters.AddWithValue("@dateChangementStatut", datetimeNow);
                     cmd.Parameters.AddWithValue("@confirmationAjout", 0);
                     cmd.Parameters.AddWithValue("@confirmationRappel", 0);
@@ -482,7 +482,7 @@ namespace System.Windows.Forms.Calendar
                     raceJour = this._list_raceAnimal[this.list_animal.SelectedIndex];
                 }
 
-                itemColor = getColorByStatut(1); // Couleur liste _idStatut
+                itemColor = getColorByStatut(idStatutInsert); // Couleur liste _idStatut
                 // Cell and home numbers are joined and the first ten characters are kept. So the
                 // cell number is shown when there is one, and the prefix is "C"; otherwise it is
                 // "M". The joined text needs at least ten characters.
