@@ -779,21 +779,21 @@ namespace System.Windows.Forms.Calendar
                 oldTelInput = true;
             }
 
-            bool isTelValid = false;
+            bool isTelInvalid = false;
 
 
             // This flag is set when the input is not exactly ten characters or not numeric; in
             // that case no query runs and -1 is returned.
-            if (tel.Length != 10) { isTelValid = true; }
+            if (tel.Length != 10) { isTelInvalid = true; }
 
             long num;
             bool isNum = long.TryParse(tel, out num);
 
-            if (!isNum) { isTelValid = true; }
+            if (!isNum) { isTelInvalid = true; }
 
             int res = -1;
 
-            if (!isTelValid)
+            if (!isTelInvalid)
             {
                 string sqlSelectClient = "SELECT idClient, prenomClient, nomClient, telMaison, telCell, note, courriel, codeSMS, actif, creePar, dateCreation FROM Client WHERE telMaison = @tel or telCell = @tel";
                 DataTable dtblClient = new DataTable();
